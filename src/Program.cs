@@ -48,6 +48,13 @@ namespace TrayRennoRex
                 {
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
+                    // The first start records the trial's start date. Past the trial, without a
+                    // stored activation, the tray starts only once a key is entered.
+                    License.AppRegSetting();
+                    if (!License.checkRegistryKey() && new FrmLicense().ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
                     FrmRennoRexTray frm = new FrmRennoRexTray();
                     // With incomplete configuration, AppExit removes the tray icon and the app
                     // ends before the message loop starts.
