@@ -70,7 +70,7 @@ namespace TrayRennoRex
                 else
                 {
                     String msgbody = RennorexTray.Properties.Resources.ResourceManager.GetString("already_running", System.Threading.Thread.CurrentThread.CurrentUICulture);
-                    String msgtitle = RennorexTray.Properties.Resources.ResourceManager.GetString("already_running", System.Threading.Thread.CurrentThread.CurrentUICulture);
+                    String msgtitle = Application.ProductName;
                     System.Windows.Forms.MessageBox.Show(msgbody, msgtitle,
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }

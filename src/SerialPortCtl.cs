@@ -30,6 +30,9 @@ namespace TrayRennoRex
         // アクションクラス
         private CommonAction commonAction = null;
 
+        // 前回の受信でパケット終端文字まで届かなかった残り
+        private string sRecvRest = "";
+
         /// <summary>
         /// インスタンス生成
         /// </summary>
@@ -125,6 +128,7 @@ namespace TrayRennoRex
             Logger.WriteLine("Close()");
             // The DataReceived handler stays attached; the next Open removes and re-adds it.
             serialPort.Close();
+            sRecvRest = "";
         }
 
         /// <summary>
@@ -139,8 +143,8 @@ namespace TrayRennoRex
                 // Runs on a SerialPort worker thread, not the UI thread, so anything it triggers
                 // runs off the UI thread.
                 SerialPort serialPort = (SerialPort)sender;
-                // Reads only what has arrived so far; a packet split across two events is parsed
-                // as two fragments.
+                // Reads only what has arrived so far; the text after the last packet end waits
+                // for the next event.
                 int inBuffer = serialPort.BytesToRead;
 
                 if (inBuffer > 0)
@@ -150,10 +154,12 @@ namespace TrayRennoRex
                     serialPort.Read(buffer, 0, inBuffer);
                     // Decoded as ASCII, not as the UTF8 set on the port, so bytes above 0x7F
                     // become '?'.
-                    string sRecvData = Encoding.ASCII.GetString(buffer);
+                    string sRecvData = sRecvRest + Encoding.ASCII.GetString(buffer);
 
                     //パケットに分割
                     string[] sRecvPackets = sRecvData.Split(ComConstants.PACKET_END);
+                    sRecvRest = sRecvPackets[sRecvPackets.Length - 1];
+                    sRecvPackets[sRecvPackets.Length - 1] = "";
 
                     //テスト機能
                     if (Logger.IsSave())
@@ -168,8 +174,8 @@ namespace TrayRennoRex
 
                     foreach (string rcvPacketStr in sRecvPackets)
                     {
-                        // Split leaves an empty string after a trailing ';', e.g. "5/2/10,20;"
-                        // gives ["5/2/10,20", ""]; empty entries are skipped.
+                        // The unfinished last entry has been emptied, e.g. "5/2/10,20;5/" gives
+                        // ["5/2/10,20", ""]; empty entries are skipped.
                         if (rcvPacketStr != null && !rcvPacketStr.Equals(""))
                         {
                             rcvPacket = new RennorexPacket(rcvPacketStr);

@@ -324,7 +324,7 @@ namespace TrayRennoRex
         /// <param name="lParam"></param>
         /// <returns></returns>
         [DllImport("user32.dll", EntryPoint = "DefWindowProc")]
-        public static extern long DefWindowProc(IntPtr hwnd, uint msg, uint wParam, int lParam);
+        public static extern IntPtr DefWindowProc(IntPtr hwnd, uint msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
         /// 音発生
@@ -361,7 +361,7 @@ namespace TrayRennoRex
         /// </summary>
         /// <param name="lpPoint"></param>
         [DllImport("user32.dll", EntryPoint = "GetCursorPos")]
-        public static extern void GetCursorPos(tagPOINT lpPoint);
+        public static extern void GetCursorPos(out tagPOINT lpPoint);
 
         /// <summary>
         /// マウス位置設定
@@ -463,11 +463,11 @@ namespace TrayRennoRex
         public struct tagPOINT
         {
             /// <summary>
-            /// Win32 POINT holds signed coordinates; these unsigned fields read negative positions,
-            /// such as a monitor left of the primary one, as very large values.
+            /// Win32 POINT holds signed coordinates; a monitor left of or above the primary one
+            /// gives negative positions.
             /// </summary>
-            public uint x;
-            public uint y;
+            public int x;
+            public int y;
         }
    }
 }

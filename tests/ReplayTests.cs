@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.IO.Ports;
+using System.Reflection;
+using System.Runtime.Serialization;
 using TrayRennoRex.rennorex.action;
 using TrayRennoRex.rennorex.com;
 using TrayRennoRex.rennorex.protocol;
@@ -27,7 +30,8 @@ namespace TrayRennoRex.Tests
         }
 
         /// <summary>
-        /// Splits, keeps and acts on the packets the way SerialPortCtl.SerialPortReceivedData does.
+        /// Splits, keeps and acts on the packets the way SerialPortCtl.SerialPortReceivedData does,
+        /// the last one taken whole even without its ';'.
         /// </summary>
         private string[] Replay(string received)
         {
@@ -54,6 +58,41 @@ namespace TrayRennoRex.Tests
                 "keybd_event vk=16 scan=0 flags=2",
                 "mouse_event flags=1 dx=30 dy=-40 data=0",
             }, Replay("0/1/16,65;5/2/1,2,30.7,-40;"));
+        }
+
+        /// <summary>
+        /// Hands each part, as it arrives, to SerialPortCtl's DataReceived handler. Mono's
+        /// SerialPort reads through its SerialPortStream's file descriptor, here a file's.
+        /// </summary>
+        [Fact]
+        public void PacketSplitAcrossTwoReceiveEventsIsReplayedWhole()
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            string data = Path.GetTempFileName();
+            using (FileStream device = new FileStream(data, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                Type streamType = typeof(SerialPort).Assembly.GetType("System.IO.Ports.SerialPortStream");
+                object stream = FormatterServices.GetUninitializedObject(streamType);
+                streamType.GetField("fd", flags).SetValue(stream, device.SafeFileHandle.DangerousGetHandle().ToInt32());
+                SerialPort port = new SerialPort();
+                // Neither is finalized, so only the FileStream closes the descriptor.
+                GC.SuppressFinalize(stream);
+                GC.SuppressFinalize(port);
+                typeof(SerialPort).GetField("stream", flags).SetValue(port, stream);
+                typeof(SerialPort).GetField("is_open", flags).SetValue(port, true);
+                MethodInfo received = typeof(SerialPortCtl).GetMethod("SerialPortReceivedData", flags);
+                foreach (string part in new[] { "0/1/6", "5;5/2/1", "0,-2;" })
+                {
+                    File.AppendAllText(data, part);
+                    received.Invoke(SerialPortCtl.GetInstance(), new object[] { port, null });
+                }
+            }
+            File.Delete(data);
+            Assert.Equal(new[] {
+                "keybd_event vk=65 scan=0 flags=0",
+                "keybd_event vk=65 scan=0 flags=2",
+                "mouse_event flags=1 dx=10 dy=-2 data=0",
+            }, File.ReadAllLines(log));
         }
 
         [Theory]
