@@ -32,7 +32,7 @@ namespace TrayRennoRex
             global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(FrmRennoRexTray));
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem_DownloadNewest = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_ConnectionGuide = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem_AppSet = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_StartupCreate = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_StartupDelete = new System.Windows.Forms.ToolStripMenuItem();
@@ -56,7 +56,7 @@ namespace TrayRennoRex
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem_DownloadNewest,
+            this.toolStripMenuItem_ConnectionGuide,
             this.ToolStripMenuItem_AppSet,
             this.ToolStripMenuItem_DShortCut,
             this.toolStripMenuItem_Port,
@@ -66,12 +66,12 @@ namespace TrayRennoRex
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(194, 180);
             // 
-            // toolStripMenuItem_DownloadNewest
+            // toolStripMenuItem_ConnectionGuide
             // 
-            this.toolStripMenuItem_DownloadNewest.Name = "toolStripMenuItem_DownloadNewest";
-            this.toolStripMenuItem_DownloadNewest.Size = new System.Drawing.Size(193, 22);
-            this.toolStripMenuItem_DownloadNewest.Text = global::RennorexTray.Properties.Resources.ResourceManager.GetString("link_connection_guide", global::System.Threading.Thread.CurrentThread.CurrentUICulture);
-            this.toolStripMenuItem_DownloadNewest.Click += new System.EventHandler(this.toolStripMenuItem_DownloadNewest_Click);
+            this.toolStripMenuItem_ConnectionGuide.Name = "toolStripMenuItem_ConnectionGuide";
+            this.toolStripMenuItem_ConnectionGuide.Size = new System.Drawing.Size(193, 22);
+            this.toolStripMenuItem_ConnectionGuide.Text = global::RennorexTray.Properties.Resources.ResourceManager.GetString("link_connection_guide", global::System.Threading.Thread.CurrentThread.CurrentUICulture);
+            this.toolStripMenuItem_ConnectionGuide.Click += new System.EventHandler(this.toolStripMenuItem_ConnectionGuide_Click);
             // 
             // ToolStripMenuItem_AppSet
             // 
@@ -177,7 +177,7 @@ namespace TrayRennoRex
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_DShortCut;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_DShortCutCreate;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem_DShortCutDelete;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_DownloadNewest;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_ConnectionGuide;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_VersionInfo;
     }
 }

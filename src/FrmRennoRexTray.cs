@@ -187,7 +187,7 @@ namespace TrayRennoRex
             Startup.DeleteDeskTopLink();
         }
 
-        private void toolStripMenuItem_DownloadNewest_Click(object sender, EventArgs e)
+        private void toolStripMenuItem_ConnectionGuide_Click(object sender, EventArgs e)
         {
             // The guide URL comes from resources, so it can differ per UI culture.
             System.Diagnostics.Process.Start(new ProcessStartInfo(RennorexTray.Properties.Resources.ResourceManager.GetString("guide_url", System.Threading.Thread.CurrentThread.CurrentUICulture)));
