@@ -19,11 +19,11 @@ namespace TrayRennoRex
         }
 
         public static void DeleteStartUpLink() {
-            String titleName = GetStartUpLinkPath();
+            String linkPath = GetStartUpLinkPath();
 
             // Deleting a shortcut that does not exist does nothing.
-            if (File.Exists(titleName)) {
-                File.Delete(titleName);
+            if (File.Exists(linkPath)) {
+                File.Delete(linkPath);
             }
         }
 
@@ -40,10 +40,10 @@ namespace TrayRennoRex
         }
 
         public static void DeleteDeskTopLink() {
-            String titleName = GetDeskTopLinkPath();
+            String linkPath = GetDeskTopLinkPath();
 
-            if (File.Exists(titleName)) {
-                File.Delete(titleName);
+            if (File.Exists(linkPath)) {
+                File.Delete(linkPath);
             }
         }
 
