@@ -31,7 +31,7 @@ namespace TrayRennoRex.Tests
 
         /// <summary>
         /// Splits, keeps and acts on the packets the way SerialPortCtl.SerialPortReceivedData does,
-        /// the last one taken whole even without its ';'.
+        /// except that the last one is taken whole even without its ';'.
         /// </summary>
         private string[] Replay(string received)
         {
